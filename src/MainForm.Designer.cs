@@ -260,7 +260,7 @@ namespace RemoteDesktopAgent
             this.splitContainer.Panel2.Controls.Add(this.groupBox2);
             this.splitContainer.Panel2Collapsed = true;
             this.splitContainer.Size = new System.Drawing.Size(497, 262);
-            this.splitContainer.SplitterDistance = 210;
+            this.splitContainer.SplitterDistance = 233;
             this.splitContainer.TabIndex = 10;
             // 
             // ckTcpDirectConnection

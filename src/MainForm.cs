@@ -8,13 +8,15 @@ using System.Runtime.InteropServices;
 using System.Net;
 using System.ServiceModel;
 using System.Drawing.Imaging;
+using System.Configuration;
 
 namespace RemoteDesktopAgent
 {
     public partial class MainForm : Form
     {
         #region Variables and constants
-        private const string DEBUG_IP = "192.168.1.4";
+        private static readonly string DEBUG_IP = ConfigurationManager.AppSettings["DebugIP"];
+        private static readonly string UPDATE_SERVER = ConfigurationManager.AppSettings["UpdateServer"];
         private const int THREAD_SLEEP = 10;
         private Agent m_Agent;
         private Thread m_CheckForUpdatesThread;
@@ -133,7 +135,7 @@ namespace RemoteDesktopAgent
             try
             {
                 string currentVersion = Application.ProductVersion;
-                EndpointAddress endpointAddr = new EndpointAddress(new Uri("http://update.provider.example/sraservice.svc"));
+                EndpointAddress endpointAddr = new EndpointAddress(new Uri(UPDATE_SERVER + "/sraservice.svc"));
                 BasicHttpBinding binding = new BasicHttpBinding();
                 binding.CloseTimeout = new TimeSpan(0, 100, 0);
                 binding.OpenTimeout = new TimeSpan(0, 100, 0);
@@ -168,7 +170,7 @@ namespace RemoteDesktopAgent
                     if (dlgResult == DialogResult.Yes)
                     {
                         WebClient wc = new WebClient();
-                        string link = String.Format("{0}{1}", "http://update.provider.example", update.PackageLink);
+                        string link = String.Format("{0}{1}", UPDATE_SERVER, update.PackageLink);
                         data = wc.DownloadData(link);
 
                         string updatesPath = Application.StartupPath + "\\Updates";
@@ -176,7 +178,7 @@ namespace RemoteDesktopAgent
                         {
                             System.IO.Directory.CreateDirectory(updatesPath);
                         }
-                        using (ZipFile zip = ZipFile.Read(data))
+                        using (ZipFile zip = ZipFile.Read(new System.IO.MemoryStream(data)))
                         {
                             foreach (ZipEntry ent in zip)
                             {
