@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Ionic.Zip;
 using RemoteDesktopAgent.Stubs;
 using Xunit;
 
@@ -48,11 +47,7 @@ namespace RemoteDesktopAgent.Tests
         [Fact]
         public void UpdateCheck_NewerPackage_AsksToUpdate()
         {
-            using (ZipFile zip = new ZipFile())
-            {
-                zip.AddEntry("Updater.exe", "-");
-                zip.Save(Path.Combine(m_Folder, "RemoteDesktopAgent_1.2.0.0.zip"));
-            }
+            File.WriteAllBytes(Path.Combine(m_Folder, "RemoteDesktopAgent_1.2.0.0.zip"), new byte[0]);
             Func<bool> asked = OnDialog("Actualizare program", dialog => dialog.Close());
             ShowForm();
             WaitFor(asked);
@@ -74,7 +69,7 @@ namespace RemoteDesktopAgent.Tests
             Assert.Equal(Environment.MachineName, Find<TextBox>("tbStationID").Text);
             Find<Button>("btnStartStop").PerformClick();
             Assert.Equal("", Find<TextBox>("tbStationID").Text);
-            Assert.ThrowsAny<IOException>(() => m_Reader.ReadString());
+            Assert.Throws<EndOfStreamException>(() => m_Reader.ReadString());
             StartAgent();
         }
 
@@ -103,12 +98,14 @@ namespace RemoteDesktopAgent.Tests
             using (Form square = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(20, 500), Size = new Size(60, 60), BackColor = Color.Red, FormBorderStyle = FormBorderStyle.None })
             {
                 square.Show();
-                string[] frame;
+                Rectangle changed;
                 do
                 {
-                    frame = Read("FRAME").Split('|');
+                    string[] frame = Read("FRAME|0").Split('|');
+                    changed = new Rectangle(new Point(int.Parse(frame[2]), int.Parse(frame[3])), Image.FromStream(new MemoryStream(m_Data)).Size);
                 }
-                while (frame[1] == "1" || !new Rectangle(int.Parse(frame[2]), int.Parse(frame[3]), Image.FromStream(new MemoryStream(m_Data)).Width, Image.FromStream(new MemoryStream(m_Data)).Height).Contains(square.Bounds));
+                while (!changed.Contains(square.Bounds));
+                Assert.NotEqual(Screen.PrimaryScreen.Bounds.Size, changed.Size);
             }
             Send("REFRESH");
             Assert.Equal("FRAME|1|0|0", Read("FRAME|1"));
@@ -172,7 +169,7 @@ namespace RemoteDesktopAgent.Tests
                     agent.StartAgentThread();
                     agent.UseTcpDirectConnection = false;
                     agent.StartTcpClient();
-                    m_Client = m_Listener.AcceptTcpClient();
+                    Accept();
                     StreamReader request = new StreamReader(m_Client.GetStream(), Encoding.ASCII);
                     Assert.Equal("CONNECT callcenter.invalid:" + Agent.SERVER_PORT + " HTTP/1.1", request.ReadLine());
                     while (request.ReadLine() != "") { }
@@ -207,12 +204,18 @@ namespace RemoteDesktopAgent.Tests
         {
             Find<RadioButton>("radioBtnDebug").Checked = true;
             Find<Button>("btnStartStop").PerformClick();
-            m_Client = m_Listener.AcceptTcpClient();
-            m_Client.ReceiveTimeout = 10000;
+            Accept();
             m_Reader = new BinaryReader(m_Client.GetStream());
             m_Writer = new BinaryWriter(m_Client.GetStream());
             Assert.Equal("STATION|" + Environment.MachineName, Read("STATION"));
             Assert.StartsWith("SQLCONNECTIONS|", Read("SQLCONNECTIONS"));
+        }
+
+        private void Accept()
+        {
+            WaitFor(() => m_Listener.Pending());
+            m_Client = m_Listener.AcceptTcpClient();
+            m_Client.ReceiveTimeout = 10000;
         }
 
         private T Find<T>(string name) where T : Control
