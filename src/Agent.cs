@@ -58,7 +58,6 @@ namespace RemoteDesktopAgent
 
         public void StartAgentThread()
         {
-            m_LastFrame = null;
             m_AgentThread = new Thread(SendFrames);
             m_AgentThread.IsBackground = true;
             m_AgentThread.Name = "Agent";
