@@ -132,11 +132,12 @@ namespace RemoteDesktopAgent
         private void CheckForUpdates()
         {
             Byte[] data = null;
+            SRAServiceClient client = null;
             try
             {
                 string currentVersion = Application.ProductVersion;
                 EndpointAddress endpointAddr = new EndpointAddress(new Uri(UPDATE_SERVER + "/sraservice.svc"));
-                BasicHttpBinding binding = new BasicHttpBinding();
+                BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
                 binding.CloseTimeout = new TimeSpan(0, 100, 0);
                 binding.OpenTimeout = new TimeSpan(0, 100, 0);
                 binding.ReceiveTimeout = new TimeSpan(0, 0, 10);
@@ -147,7 +148,7 @@ namespace RemoteDesktopAgent
                 binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
                 binding.ReaderQuotas.MaxBytesPerRead = Int32.MaxValue;
 
-                SRAServiceClient client = new SRAServiceClient(binding, endpointAddr);
+                client = new SRAServiceClient(binding, endpointAddr);
 
                 SRA_Update update = client.GetLastVersion();
                 Version versionServer;
@@ -193,6 +194,10 @@ namespace RemoteDesktopAgent
             }
             catch(Exception fex)
             {
+                if (client != null && client.State != CommunicationState.Created)
+                {
+                    client.Abort();
+                }
                 if (this.InvokeRequired)
                 {
                     this.Invoke((MethodInvoker)(() => MessageBox.Show("Eroare update: " + fex.Message, "Eroare", MessageBoxButtons.OK, MessageBoxIcon.Error)));

@@ -1,11 +1,14 @@
-// Stand-in for the update service, which can't be had here. It listens on 127.0.0.1 at the port given,
+// Stand-in for the update service, which can't be had here. It listens over HTTPS on 127.0.0.1 at the port
+// given, with the certificate that stubs/cert.sh makes (~/.config/.mono/httplistener/<port>.pfx), and
 // answers the SOAP GetLastVersion call at /sraservice.svc with the newest package in the folder given
 // (its version read from the file name, as in RemoteDesktopAgent_1.2.0.0.zip; none: a null result)
 // and serves each package by GET at its PackageLink, /packages/<file name>.
 using System;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 
@@ -19,7 +22,10 @@ namespace RemoteDesktopAgent.Stubs
         public UpdateService(int port, string folder)
         {
             m_Folder = folder;
-            m_Listener.Prefixes.Add(String.Format("http://127.0.0.1:{0}/", port));
+            // Mono's HttpListener takes its key from a .pvk file, which this Mono can't attach; the certificate is handed to it.
+            string certificate = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener", port + ".pfx");
+            typeof(HttpListener).GetField("certificate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m_Listener, new X509Certificate2(certificate, ""));
+            m_Listener.Prefixes.Add(String.Format("https://127.0.0.1:{0}/", port));
             m_Listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }

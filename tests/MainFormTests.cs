@@ -63,6 +63,23 @@ namespace RemoteDesktopAgent.Tests
         }
 
         [Fact]
+        public void UpdateCheck_AsksOverTlsOnly()
+        {
+            m_UpdateService.Stop();
+            TcpListener service = new TcpListener(IPAddress.Loopback, 8731);
+            service.Start();
+            Func<bool> shown = OnDialog("Eroare", dialog => dialog.Close());
+            ShowForm();
+            WaitFor(() => service.Pending());
+            using (TcpClient request = service.AcceptTcpClient())
+            {
+                Assert.Equal(0x16, request.GetStream().ReadByte()); // a TLS handshake, not a plain "POST"
+            }
+            service.Stop();
+            WaitFor(shown);
+        }
+
+        [Fact]
         public void StartStop_ConnectsAndDisconnects()
         {
             StartAgent();
