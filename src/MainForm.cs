@@ -142,9 +142,8 @@ namespace RemoteDesktopAgent
                 binding.OpenTimeout = new TimeSpan(0, 100, 0);
                 binding.ReceiveTimeout = new TimeSpan(0, 0, 10);
                 binding.SendTimeout = new TimeSpan(0, 100, 0);
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxReceivedMessageSize = Int32.MaxValue;
                 binding.MaxBufferSize = Int32.MaxValue;
-                binding.MaxReceivedMessageSize = 2147483647;
                 binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
                 binding.ReaderQuotas.MaxBytesPerRead = Int32.MaxValue;
 
